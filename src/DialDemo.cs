@@ -354,8 +354,8 @@ namespace DialDemonstration
 			// This is based on what the main form will be so maintain changes to the sizing.
 			Screen screen = Screen.FromControl(splashForm);
 			// Centres the splash using the working area of the screen it appeared on.
-			splashForm.Left = screen.WorkingArea.Width/2 - splashForm.Width/2;
-			splashForm.Top = screen.WorkingArea.Height/2 - splashForm.Height/2;
+			splashForm.Left = screen.WorkingArea.Left + screen.WorkingArea.Width/2 - splashForm.Width/2;
+			splashForm.Top = screen.WorkingArea.Top + screen.WorkingArea.Height/2 - splashForm.Height/2;
 
 			// Show the main form
 			Application.Run(context);
@@ -822,6 +822,7 @@ namespace DialDemonstration
             info.LoadHTMLDoc(Application.StartupPath + "\\InputDialCode.htm");
             // Opened modally, so the main form waits until the code view is closed.
             info.ShowDialog(this);
+            info.Dispose();
 		}
 
         private void dialMultiNeedle_PropertyChanged(object sender, PropertyChangedEventArgs e)
