@@ -233,7 +233,7 @@ namespace DialDemonstration
             Noise noise = (Noise)configuration.Children.GetObject("Noise");
             // Noise is capped at 3 here. As a result, Fuel Flow reads between the setpoint and
             // about 3 above it, for example a setpoint of 40 gives roughly 40–43.
-            noise.Maximum = (double)3;
+            noise.Maximum = 3;
 
             configuration.Children.Add("Fuel Flow", new NumericExpression());
             NumericExpression fuelFlow = (NumericExpression)configuration.Children.GetObject("Fuel Flow");
@@ -261,25 +261,25 @@ namespace DialDemonstration
             // All four clock channels ramp from 0 to 12 to match a 12-mark face. Their periods are
             // 1, 60, 3600 and 43200, a ratio of 1:60:720.
             sawtoothWaveComponent = (SawToothWave)this.configuration.Children.GetObject("60thSeconds");
-            sawtoothWaveComponent.Maximum = (double)12;
-            sawtoothWaveComponent.Period = (double)1;
+            sawtoothWaveComponent.Maximum = 12;
+            sawtoothWaveComponent.Period = 1;
 
             configuration.Children.Add("Hours", new SawToothWave());
             sawtoothWaveComponent = (SawToothWave)this.configuration.Children.GetObject("Hours");
-            sawtoothWaveComponent.Maximum = (double)12;
+            sawtoothWaveComponent.Maximum = 12;
             // Hours takes 720 times as long as Seconds to sweep the face, and Minutes takes 60
             // times as long. For example, halfway through its period Minutes reads 6.
-            sawtoothWaveComponent.Period = (double)43200;
+            sawtoothWaveComponent.Period = 43200;
 
             configuration.Children.Add("Minutes", new SawToothWave());
             sawtoothWaveComponent = (SawToothWave)this.configuration.Children.GetObject("Minutes");
-            sawtoothWaveComponent.Maximum = (double)12;
-            sawtoothWaveComponent.Period = (double)3600;
+            sawtoothWaveComponent.Maximum = 12;
+            sawtoothWaveComponent.Period = 3600;
 
             configuration.Children.Add("Seconds", new SawToothWave());
             sawtoothWaveComponent = (SawToothWave)this.configuration.Children.GetObject("Seconds");
-            sawtoothWaveComponent.Maximum = (double)12;
-            sawtoothWaveComponent.Period = (double)60;
+            sawtoothWaveComponent.Maximum = 12;
+            sawtoothWaveComponent.Period = 60;
            
             // Programmatically connect to sawtooth
             this.dialMultiNeedle.Needles[3].Source = "60thSeconds";
