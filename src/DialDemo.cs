@@ -513,9 +513,7 @@ namespace DialDemonstration
 
         private void chkenableThresholds_CheckedChanged(object sender, EventArgs e)
         {
-            // The comparison with true yields the checkbox state itself.
-            bool Synch = true;
-            this.enableThresholds(this.chkenableThresholds.Checked == Synch, this.dialStandard.Scale);
+            this.enableThresholds(this.chkenableThresholds.Checked, this.dialStandard.Scale);
         }
 
         private void chkEnableFill_CheckedChanged(object sender, EventArgs e)
